@@ -43,14 +43,14 @@ namespace WindowsFormsApplication1
         /// </summary>
         string[] SpursRateSet = { "-pr=23976 ", "-pr=29970 " };
         string[] AspectSet = { "", "-h264_aspect=2 ", "-h264_aspect=3 " };
-        string[] ProcPriSet = { "-proc_prio=IDLE ", "-proc_prio=BELOW ", "", "-proc_prio=ABOVE ", "-proc_prio=HIGH ", "-proc_prio=REALTIME" };
-        string[] FileReadSet = { "", "-reader=CRI_M2TS " };
-        string[] YUVConvSet = { "", "-yuv=CCIR709 ", "-yuv=RAW420 " };
-        string[] HProfileSet = { "-h264_profile=Baseline ", "-h264_profile=Main ", "-h264_profile=High " };
-        string[] HLevelSet = { "-h264_level=1.3 ", "-h264_level=2.0 ", "-h264_level=2.1 ", "-h264_level=2.2 ", "-h264_level=3.0 ", "-h264_level=3.1 ", "-h264_level=3.2 ", "-h264_level=4.0 ", "" };
-        string[] HEntropySet = { "", "-h264_entropy=CAVLC " };
-        string[] HColorSet = { "", "-h264_colprim=itu-r_bt709 ", "-h264_colprim=itu-r_bt470m ", "-h264_colprim=itu-r_bt470bg ", "-h264_colprim=smpte170m ", "-h264_colprim=smpte240m ", "-h264_colprim=generic_film " };
-        string[] HScanSet = { "", "-h264_framescan=bottom ", "-h264_framescan=top ", "-h264_framescan=auto " };
+        internal static string[] ProcPriSet = { "-proc_prio=IDLE ", "-proc_prio=BELOW ", "", "-proc_prio=ABOVE ", "-proc_prio=HIGH ", "-proc_prio=REALTIME " };
+        internal static string[] FileReadSet = { "", "-reader=CRI_M2TS " };
+        internal static string[] YUVConvSet = { "", "-yuv=CCIR709 ", "-yuv=RAW420 " };
+        internal static string[] HProfileSet = { "-h264_profile=Baseline ", "-h264_profile=Main ", "-h264_profile=High " };
+        internal static string[] HLevelSet = { "-h264_level=1.3 ", "-h264_level=2.0 ", "-h264_level=2.1 ", "-h264_level=2.2 ", "-h264_level=3.0 ", "-h264_level=3.1 ", "-h264_level=3.2 ", "-h264_level=4.0 ", "" };
+        internal static string[] HEntropySet = { "", "-h264_entropy=CAVLC " };
+        internal static string[] HColorSet = { "", "-h264_colprim=itu-r_bt709 ", "-h264_colprim=itu-r_bt470m ", "-h264_colprim=itu-r_bt470bg ", "-h264_colprim=smpte170m ", "-h264_colprim=smpte240m ", "-h264_colprim=generic_film " };
+        internal static string[] HScanSet = { "", "-h264_framescan=bottom ", "-h264_framescan=top ", "-h264_framescan=auto " };
         /// <summary>
         /// sd holds application-wide settings (tool folders, work folder, deinterlace presets,
         /// encoder defaults); prj holds the job being edited and is replaced whole when a project
@@ -76,6 +76,12 @@ namespace WindowsFormsApplication1
         /// raises the same event again, and the flag makes that nested call return at once.
         /// </summary>
         private bool Privent;
+        /// <summary>
+        /// The serializer and path that the constructor reads the settings with; SaveConfig
+        /// writes them back through the same pair.
+        /// </summary>
+        private XmlSerializer xs;
+        private string inipath;
         public Form1() {
             InitializeComponent();
             sd = new SaveData();
@@ -87,8 +93,8 @@ namespace WindowsFormsApplication1
             if (!System.IO.Directory.Exists(appRoot)) {
                 System.IO.Directory.CreateDirectory(appRoot);
             }
-            XmlSerializer xs = new System.Xml.Serialization.XmlSerializer(typeof(SaveData), extraTypes);
-            string inipath = appRoot + "\\config.xml";
+            xs = new System.Xml.Serialization.XmlSerializer(typeof(SaveData), extraTypes);
+            inipath = appRoot + "\\config.xml";
             // A missing or unreadable config file is swallowed, leaving the fresh SaveData built
             // above with its empty IMode.
             try {
@@ -128,7 +134,7 @@ namespace WindowsFormsApplication1
             prj.FileReader = sd.FileReader;
             prj.YUVConv = sd.YUVConv;
             prj.IDRPicture = sd.IDRPicture;
-            prj.IDRPicture = sd.IDRPicture;
+            prj.IPicture = sd.IPicture;
             prj.BPicture = sd.BPicture;
             prj.SPSFreq = sd.SPSFreq;
             prj.PPSFreq = sd.PPSFreq;
@@ -466,6 +472,7 @@ namespace WindowsFormsApplication1
             Configuration c = new Configuration(sd);
             if (c.ShowDialog(this) == DialogResult.OK) {
                 sd = c.sd;
+                SaveConfig();
             }
         }
 
@@ -729,6 +736,7 @@ namespace WindowsFormsApplication1
         /// Deletes the selected job only while it is waiting or done, never one in progress. Later
         /// rows are rebuilt from Qlist with number j+1, so deleting row 2 of 4 renumbers old rows 3
         /// and 4 as 2 and 3, and qNum drops by one so the next queued job continues the sequence.
+        /// Deleting a row before qStart moves qStart back by one, so the next waiting job still runs.
         /// </summary>
         private void button9_Click_1(object sender, EventArgs e) {
             if (Queue.SelectedItems.Count > 0 && qNum > 0) {
@@ -738,6 +746,7 @@ namespace WindowsFormsApplication1
                     qNum--;
                     Queue.Items.RemoveAt(i);
                     Qlist.RemoveAt(i);
+                    if (i < qStart) qStart--;
                     for (int j = i; j < Qlist.Count; j++) {
                         Queue.Items.RemoveAt(j);
                         Queue.Items.Insert(j, new ListViewItem(new string[]{(j+1).ToString(),((string[])Qlist[j])[0],
@@ -789,7 +798,7 @@ namespace WindowsFormsApplication1
                     System.IO.FileStream fs = new System.IO.FileStream(prjname, System.IO.FileMode.Open);
                     prj = (Project)xs.Deserialize(fs);
                     fs.Close();
-                    VideoFileBox.Text = prj.VideoFile;
+                    VideoFileBox.Text = prj.VideoFull;
                     DGProjectBox.Text = prj.DGprj;
                     MP4Box.Text = prj.MP4File;
                     PrjBox.Text = prj.Name;
@@ -822,6 +831,7 @@ namespace WindowsFormsApplication1
             VideoConfig v = new VideoConfig(sd, "SpursEngine デコード初期設定");
             if(v.ShowDialog(this) == DialogResult.OK){
                 sd = v.sd;
+                SaveConfig();
             }
         }
 
@@ -865,6 +875,7 @@ namespace WindowsFormsApplication1
             AviSynthConfigure a = new AviSynthConfigure(sd);
             a.ShowDialog(this);
             sd = a.sd;
+            SaveConfig();
             for (int i = InterlaceMode.Items.Count; i > 0; i--) InterlaceMode.Items.RemoveAt(i-1);
             for (int i = 0; i < sd.IMode.Count; i++) {
                 string[] item = (string[])sd.IMode[i];
@@ -948,7 +959,21 @@ namespace WindowsFormsApplication1
         }
 
         private void MaxBitBox_TextChanged(object sender, EventArgs e) {
-            prj.BitRate[1] = Convert.ToInt16(MaxBitBox.Text);
+            if (MaxBitBox.Text.Length > 0) prj.BitRate[1] = Convert.ToInt16(MaxBitBox.Text);
+            else prj.BitRate[1] = 0;
+        }
+
+        /// <summary>
+        /// Writes sd back to the config file that the constructor reads, so the settings survive a
+        /// restart; like the read, a failure is swallowed.
+        /// </summary>
+        private void SaveConfig() {
+            try {
+                System.IO.FileStream fs = new System.IO.FileStream(inipath, System.IO.FileMode.Create);
+                xs.Serialize(fs, sd);
+                fs.Close();
+            }
+            catch {}
         }
     }
 }
