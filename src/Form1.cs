@@ -562,6 +562,13 @@ namespace WindowsFormsApplication1
                 Qlist.Insert(qStart, s);
             }
         }
+        /// <summary>
+        /// Makes and shows a console on the UI thread: under Mono a window that a second thread
+        /// draws hangs the X11 driver.
+        /// </summary>
+        private Form2 NewConsole(string title) {
+            return (Form2)this.Invoke(new Func<Form2>(() => { Form2 f = new Form2(title); f.Show(); return f; }));
+        }
         private void CBtnEnable() {
             ConvertBtn.Enabled = true;
         }
@@ -592,28 +599,22 @@ namespace WindowsFormsApplication1
                     pInfo.Arguments = "/c " + bt[4];
                     Process p = System.Diagnostics.Process.Start(pInfo);
 
-                    f2s = new Form2("CriSpursCoder Console");
-                    f2s.Show();
+                    f2s = NewConsole("CriSpursCoder Console");
                     // RunProc's returned text is kept as the encoder section of the log.
                     spr = f2s.RunProc(bt[5]);
                     p.WaitForExit();
 
                 }
                 else {
-                    f2s = new Form2("CriSpursCoder Console");
-                    f2s.Show();
+                    f2s = NewConsole("CriSpursCoder Console");
                     spr = f2s.RunProc(bt[5]);
                 }
-                Form2 f2m = new Form2("MP4Box Console");
-                f2m.Show();
+                Form2 f2m = NewConsole("MP4Box Console");
                 mp4 = f2m.RunProc(bt[6]);
                 // The two-second pause keeps both console windows on screen briefly before they
                 // are closed and disposed.
                 System.Threading.Thread.Sleep(2000);
-                f2s.Close();
-                f2s.Dispose();
-                f2m.Close();
-                f2m.Dispose();
+                this.Invoke(new QueueDelegate(() => { f2s.Close(); f2s.Dispose(); f2m.Close(); f2m.Dispose(); }));
                 // ログファイルの作成
                 StreamWriter lw = new System.IO.StreamWriter(bt[7],false,System.Text.Encoding.GetEncoding("shift_jis"));
                 lw.WriteLine("****  CRI Spurs Coder Log  ***********************");

@@ -37,7 +37,7 @@ namespace WindowsFormsApplication1
 	    do
 	    {
                 s = p.StandardOutput.ReadLine();
-                Cnsl.AppendText(s + Environment.NewLine);
+                Cnsl.Invoke(new MethodInvoker(() => Cnsl.AppendText(s + Environment.NewLine)));
             }
             while (p.HasExited == false || s != null);
 
