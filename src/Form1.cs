@@ -780,10 +780,11 @@ namespace WindowsFormsApplication1
         }
 
         /// <summary>
-        /// Replaces prj with the deserialized project, then pushes its values into the controls.
-        /// Each assignment raises that control's handler, which writes back into the new prj (the
-        /// PrjBox handler rebuilds MP4File from MP4Box's folder and the name), so this order shapes
-        /// the final paths. Any exception is caught, leaving the remaining controls unset.
+        /// Pushes the deserialized project's values into the controls. The video box goes first,
+        /// before prj is replaced, so the names its handler derives do not overwrite the saved
+        /// ones; each later assignment raises that control's handler, which writes back into the
+        /// new prj (the PrjBox handler rebuilds MP4File from MP4Box's folder and the name). Any
+        /// exception is caught, leaving the remaining controls unset.
         /// </summary>
         private void プロジェクトを開くToolStripMenuItem_Click(object sender, EventArgs e) {
             OpenFileDialog ofd = new OpenFileDialog();
@@ -797,9 +798,10 @@ namespace WindowsFormsApplication1
                 XmlSerializer xs = new System.Xml.Serialization.XmlSerializer(typeof(Project));
                 try {
                     System.IO.FileStream fs = new System.IO.FileStream(prjname, System.IO.FileMode.Open);
-                    prj = (Project)xs.Deserialize(fs);
+                    Project p = (Project)xs.Deserialize(fs);
                     fs.Close();
-                    VideoFileBox.Text = prj.VideoFull;
+                    VideoFileBox.Text = p.VideoFull;
+                    prj = p;
                     DGProjectBox.Text = prj.DGprj;
                     MP4Box.Text = prj.MP4File;
                     PrjBox.Text = prj.Name;

@@ -42,6 +42,7 @@ namespace WindowsFormsApplication1.Tests
                 }
             }
             Form = new Form1();
+            if (keepConfig) Work = Sd.WorkDir.TrimEnd('/');
             Form.Show();
             Application.DoEvents();
         }
@@ -86,9 +87,9 @@ namespace WindowsFormsApplication1.Tests
         public void Dispose() { Form.Dispose(); }
 
         static int Main(string[] args) {
-            // The 終了 test's child: the program's window, and its menu item clicked once shown.
+            // The 終了 test's child: the program's window, and its menu item clicked once the loop runs.
             App app = new App();
-            app.Form.Shown += (s, e) => app.Menu("終了");
+            app.Form.BeginInvoke(new Action(() => app.Menu("終了")));
             Application.Run(app.Form);
             return 3;
         }
