@@ -86,7 +86,7 @@ namespace WindowsFormsApplication1
             // label1
             // 
             this.label1.Location = new System.Drawing.Point(12, 123);
-            this.label1.Size = new System.Drawing.Size(60, 12);
+            this.label1.AutoSize = true;
             this.label1.Text = "名前";
             // 
             // NameBox
@@ -97,7 +97,7 @@ namespace WindowsFormsApplication1
             // label2
             // 
             this.label2.Location = new System.Drawing.Point(12, 148);
-            this.label2.Size = new System.Drawing.Size(60, 12);
+            this.label2.AutoSize = true;
             this.label2.Text = "TDeint引数";
             // 
             // ArgBox
@@ -109,6 +109,7 @@ namespace WindowsFormsApplication1
             // 
             this.AddBtn.Location = new System.Drawing.Point(241, 170);
             this.AddBtn.Size = new System.Drawing.Size(75, 23);
+            this.AddBtn.AutoSize = true;
             this.AddBtn.Text = "追加";
             this.AddBtn.Click += new System.EventHandler(this.AddBtn_Click);
             // 
@@ -116,6 +117,7 @@ namespace WindowsFormsApplication1
             // 
             this.ChangeBtn.Location = new System.Drawing.Point(322, 170);
             this.ChangeBtn.Size = new System.Drawing.Size(75, 23);
+            this.ChangeBtn.AutoSize = true;
             this.ChangeBtn.Text = "変更";
             this.ChangeBtn.Click += new System.EventHandler(this.ChangeBtn_Click);
             // 
@@ -123,13 +125,14 @@ namespace WindowsFormsApplication1
             // 
             this.RemoveBtn.Location = new System.Drawing.Point(403, 170);
             this.RemoveBtn.Size = new System.Drawing.Size(75, 23);
+            this.RemoveBtn.AutoSize = true;
             this.RemoveBtn.Text = "削除";
             this.RemoveBtn.Click += new System.EventHandler(this.RemoveBtn_Click);
             // 
             // label3
             // 
             this.label3.Location = new System.Drawing.Point(12, 203);
-            this.label3.Size = new System.Drawing.Size(300, 12);
+            this.label3.AutoSize = true;
             this.label3.Text = "スクリプトの末尾に追加するテキスト";
             // 
             // ScriptBox
@@ -153,6 +156,7 @@ namespace WindowsFormsApplication1
             this.CancelBtn.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.CancelBtn.Location = new System.Drawing.Point(403, 330);
             this.CancelBtn.Size = new System.Drawing.Size(75, 23);
+            this.CancelBtn.AutoSize = true;
             this.CancelBtn.Text = "キャンセル";
             // 
             // AviSynthConfigure

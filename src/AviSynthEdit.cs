@@ -51,6 +51,7 @@ namespace WindowsFormsApplication1
             this.CancelBtn.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.CancelBtn.Location = new System.Drawing.Point(497, 322);
             this.CancelBtn.Size = new System.Drawing.Size(75, 23);
+            this.CancelBtn.AutoSize = true;
             this.CancelBtn.Text = "キャンセル";
             // 
             // AviSynthEdit

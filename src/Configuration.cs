@@ -43,7 +43,7 @@ namespace WindowsFormsApplication1
             Label l = new Label();
             l.Text = label;
             l.Location = new Point(12, 15 + row * 27);
-            l.Size = new Size(130, 12);
+            l.AutoSize = true;
             TextBox t = new TextBox();
             t.Location = new Point(148, 12 + row * 27);
             t.Size = new Size(330, 19);
@@ -78,6 +78,7 @@ namespace WindowsFormsApplication1
             this.CancelBtn.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.CancelBtn.Location = new System.Drawing.Point(403, 230);
             this.CancelBtn.Size = new System.Drawing.Size(75, 23);
+            this.CancelBtn.AutoSize = true;
             this.CancelBtn.Text = "キャンセル";
             // 
             // Configuration

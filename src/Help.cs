@@ -30,6 +30,7 @@ namespace WindowsFormsApplication1
             this.CloseBtn.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.CloseBtn.Location = new System.Drawing.Point(112, 60);
             this.CloseBtn.Size = new System.Drawing.Size(75, 23);
+            this.CloseBtn.AutoSize = true;
             this.CloseBtn.Text = "閉じる";
             // 
             // Help

@@ -79,7 +79,7 @@ namespace WindowsFormsApplication1
             Label l = new Label();
             l.Text = label;
             l.Location = new Point(12, 15 + row * 26);
-            l.Size = new Size(150, 12);
+            l.AutoSize = true;
             c.Location = new Point(168, 12 + row * 26);
             c.Size = new Size(170, 20);
             this.Controls.Add(l);
@@ -119,6 +119,7 @@ namespace WindowsFormsApplication1
             this.CancelBtn.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.CancelBtn.Location = new System.Drawing.Point(263, 352);
             this.CancelBtn.Size = new System.Drawing.Size(75, 23);
+            this.CancelBtn.AutoSize = true;
             this.CancelBtn.Text = "キャンセル";
             // 
             // VideoConfig
