@@ -97,9 +97,12 @@ namespace WindowsFormsApplication1.Tests
 
     static class Ui
     {
-        public static T Get<T>(object o, string name) {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        static FieldInfo Field(object o, string name) {
+            return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
         }
+
+        public static T Get<T>(object o, string name) { return (T)Field(o, name).GetValue(o); }
+        public static void Set(object o, string name, object value) { Field(o, name).SetValue(o, value); }
 
         public static Button Button(Form f, string text) {
             foreach (Control c in f.Controls) if (c is Button && c.Text == text) return (Button)c;

@@ -76,7 +76,7 @@ namespace WindowsFormsApplication1.Tests
                 ArrayList q = app.Get<ArrayList>("Qlist");
                 ((string[])q[0])[0] = "完了";
                 ((string[])q[1])[0] = "処理中";
-                typeof(Form1).GetField("qStart", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(app.Form, 1);
+                Ui.Set(app.Form, "qStart", 1);
                 ListView rows = app.Get<ListView>("Queue");
                 rows.Items[1].Selected = true;
                 app.Click("button9");
