@@ -96,11 +96,11 @@ namespace WindowsFormsApplication1
             xs = new System.Xml.Serialization.XmlSerializer(typeof(SaveData), extraTypes);
             inipath = appRoot + "\\config.xml";
             // A missing or unreadable config file is swallowed, leaving the fresh SaveData built
-            // above with its empty IMode.
+            // above with its empty IMode; the file is closed either way.
             try {
-                System.IO.FileStream fs = new System.IO.FileStream(inipath,System.IO.FileMode.Open);
-                sd = (SaveData)xs.Deserialize(fs);
-                fs.Close();
+                using (System.IO.FileStream fs = new System.IO.FileStream(inipath,System.IO.FileMode.Open)) {
+                    sd = (SaveData)xs.Deserialize(fs);
+                }
             }
             catch {}
             // With no presets, four defaults are seeded; each IMode item is {display name,
@@ -153,7 +153,7 @@ namespace WindowsFormsApplication1
         private void button1_Click(object sender, EventArgs e) {
             string fn = sd.DGIndexDir + "\\DGIndex.exe";
             if (File.Exists(fn)) {
-                System.Diagnostics.Process p = System.Diagnostics.Process.Start(fn, prj.VideoFull);
+                System.Diagnostics.Process p = System.Diagnostics.Process.Start(fn, "\"" + prj.VideoFull + "\"");
                 p.WaitForExit();
             } else {
                 MessageBox.Show("DGIndexが見つかりません。\n環境設定を見直してください。", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -581,7 +581,7 @@ namespace WindowsFormsApplication1
         private void ThreadMethod() {
             bool com = true;
             while (com) {
-                if (Qlist.Count <= qStart) {
+                lock (Qlist) if (Qlist.Count <= qStart) {
                     com = false;
                     break;
                 }
@@ -591,18 +591,20 @@ namespace WindowsFormsApplication1
                 // ComSpec names the command interpreter; "/c" makes it run the batch and then
                 // exit.
                 pInfo.FileName = System.Environment.GetEnvironmentVariable("ComSpec");
-                string[] bt = Qlist[qStart] as string[];
+                string[] bt;
+                lock (Qlist) bt = Qlist[qStart] as string[];
                 Form2 f2s;
                 // The audio conversion runs alongside the encoder; its wait comes after the
                 // encoder step and before the MP4Box step that muxes its output.
                 if (bt[4].Length != 0) {
-                    pInfo.Arguments = "/c " + bt[4];
+                    pInfo.Arguments = "/c \"" + bt[4] + "\"";
                     Process p = System.Diagnostics.Process.Start(pInfo);
 
                     f2s = NewConsole("CriSpursCoder Console");
                     // RunProc's returned text is kept as the encoder section of the log.
                     spr = f2s.RunProc(bt[5]);
                     p.WaitForExit();
+                    p.Close();
 
                 }
                 else {
@@ -626,7 +628,7 @@ namespace WindowsFormsApplication1
                 this.Invoke(new QueueDelegate(DoneQueueProc));
                 // Moving qStart on lets the check at the top of the loop end the run once it
                 // reaches Qlist.Count.
-                if(Qlist.Count > 0) qStart++;
+                lock (Qlist) if(Qlist.Count > 0) qStart++;
             }
             this.Invoke(new QueueDelegate(CBtnEnable));
         }
@@ -722,22 +724,25 @@ namespace WindowsFormsApplication1
         }
 
         private void QualityBox_TextChanged(object sender, EventArgs e) {
-            prj.AQuality = Convert.ToDouble(QualityBox.Text);
+            try { prj.AQuality = Convert.ToDouble(QualityBox.Text); }
+            catch { prj.AQuality = 0; }
         }
 
         /// <summary>
-        /// Convert.ToInt16 limits the average rate to the 16-bit signed range and throws on
-        /// non-numeric text.
+        /// Convert.ToInt16 limits the average rate to the 16-bit signed range; empty, non-numeric
+        /// or larger text gives 0, as in DelayBox.
         /// </summary>
         private void AvgBitBox_TextChanged(object sender, EventArgs e) {
-            prj.BitRate[0] = Convert.ToInt16(AvgBitBox.Text);
+            try { prj.BitRate[0] = Convert.ToInt16(AvgBitBox.Text); }
+            catch { prj.BitRate[0] = 0; }
         }
 
         /// <summary>
         /// Deletes the selected job only while it is waiting or done, never one in progress. Later
         /// rows are rebuilt from Qlist with number j+1, so deleting row 2 of 4 renumbers old rows 3
         /// and 4 as 2 and 3, and qNum drops by one so the next queued job continues the sequence.
-        /// Deleting a row before qStart moves qStart back by one, so the next waiting job still runs.
+        /// Deleting a row before qStart moves qStart back by one, so the next waiting job still runs;
+        /// the lock keeps the worker thread from reading or moving qStart in between.
         /// </summary>
         private void button9_Click_1(object sender, EventArgs e) {
             if (Queue.SelectedItems.Count > 0 && qNum > 0) {
@@ -746,8 +751,10 @@ namespace WindowsFormsApplication1
                 if (s == "未" || s == "完了") {
                     qNum--;
                     Queue.Items.RemoveAt(i);
-                    Qlist.RemoveAt(i);
-                    if (i < qStart) qStart--;
+                    lock (Qlist) {
+                        Qlist.RemoveAt(i);
+                        if (i < qStart) qStart--;
+                    }
                     for (int j = i; j < Qlist.Count; j++) {
                         Queue.Items.RemoveAt(j);
                         Queue.Items.Insert(j, new ListViewItem(new string[]{(j+1).ToString(),((string[])Qlist[j])[0],
@@ -758,7 +765,7 @@ namespace WindowsFormsApplication1
         }
 
         /// <summary>
-        /// Writes prj as XML to the chosen file; serialization errors are caught and ignored.
+        /// Writes prj as XML to the chosen file; a failure to write it is shown in an error box.
         /// </summary>
         private void プロジェクトを保存ToolStripMenuItem_Click(object sender, EventArgs e) {
             SaveFileDialog sfd = new SaveFileDialog();
@@ -771,20 +778,23 @@ namespace WindowsFormsApplication1
                 string prjname = sfd.FileName;
                 XmlSerializer xs = new System.Xml.Serialization.XmlSerializer(typeof(Project));
                 try {
-                    System.IO.FileStream fs = new System.IO.FileStream(prjname, System.IO.FileMode.Create);
-                    xs.Serialize(fs,prj);
-                    fs.Close();
-                } catch {}
+                    using (System.IO.FileStream fs = new System.IO.FileStream(prjname, System.IO.FileMode.Create)) {
+                        xs.Serialize(fs,prj);
+                    }
+                } catch (Exception ex) {
+                    MessageBox.Show("プロジェクトを保存できませんでした。\n" + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
                 
             }
         }
 
         /// <summary>
-        /// Pushes the deserialized project's values into the controls. The video box goes first,
-        /// before prj is replaced, so the names its handler derives do not overwrite the saved
-        /// ones; each later assignment raises that control's handler, which writes back into the
-        /// new prj (the PrjBox handler rebuilds MP4File from MP4Box's folder and the name). Any
-        /// exception is caught, leaving the remaining controls unset.
+        /// Pushes the deserialized project's values into the controls. The video box, the name and
+        /// VBR go first, before prj is replaced, so the paths and maximum rate their handlers
+        /// derive do not overwrite the saved ones; each later assignment raises that control's
+        /// handler, which writes the same value back into the new prj. Privent keeps the loaded
+        /// project's own settings from asking about its edited script. Any exception is shown in
+        /// an error box, and the remaining controls are left unset.
         /// </summary>
         private void プロジェクトを開くToolStripMenuItem_Click(object sender, EventArgs e) {
             OpenFileDialog ofd = new OpenFileDialog();
@@ -796,15 +806,18 @@ namespace WindowsFormsApplication1
             if (ofd.ShowDialog() == DialogResult.OK) {
                 string prjname = ofd.FileName;
                 XmlSerializer xs = new System.Xml.Serialization.XmlSerializer(typeof(Project));
+                Privent = true;
                 try {
-                    System.IO.FileStream fs = new System.IO.FileStream(prjname, System.IO.FileMode.Open);
-                    Project p = (Project)xs.Deserialize(fs);
-                    fs.Close();
+                    Project p;
+                    using (System.IO.FileStream fs = new System.IO.FileStream(prjname, System.IO.FileMode.Open)) {
+                        p = (Project)xs.Deserialize(fs);
+                    }
                     VideoFileBox.Text = p.VideoFull;
+                    PrjBox.Text = p.Name;
+                    VBRChk.Checked = p.VBR;
                     prj = p;
                     DGProjectBox.Text = prj.DGprj;
                     MP4Box.Text = prj.MP4File;
-                    PrjBox.Text = prj.Name;
                     AC3Box.Text = prj.AC3File;
                     AACBox.Text = prj.AACFile;
                     VSizeBox.SelectedIndex = prj.OutputSize;
@@ -813,7 +826,6 @@ namespace WindowsFormsApplication1
                     Interlace.Checked = prj.Deinterlace;
                     InterlaceMode.SelectedIndex = prj.DeinterMode;
                     AvgBitBox.Text = prj.BitRate[0].ToString();
-                    VBRChk.Checked = prj.VBR;
                     if (prj.VBR) MaxBitBox.Text = prj.BitRate[1].ToString();
                     else MaxBitBox.Text = "";
                     CropLeftBox.Text = prj.Crop[0].ToString();
@@ -824,7 +836,10 @@ namespace WindowsFormsApplication1
                     QualityBox.Text = prj.AQuality.ToString();
                     SubChk.Checked = prj.SubChk;
                     UpdateVsizeLabel();
-                } catch {}
+                } catch (Exception ex) {
+                    MessageBox.Show("プロジェクトを開けませんでした。\n" + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                Privent = false;
             }
         }
 
@@ -953,7 +968,7 @@ namespace WindowsFormsApplication1
             MaxBitBox.Enabled = VBRChk.Checked;
             prj.VBR = VBRChk.Checked;
             if (VBRChk.Checked) {
-                prj.BitRate[1] = Convert.ToInt16(AvgBitBox.Text) + 1000;
+                prj.BitRate[1] = prj.BitRate[0] + 1000;
                 MaxBitBox.Text = prj.BitRate[1].ToString();
             }
             else {
@@ -962,8 +977,8 @@ namespace WindowsFormsApplication1
         }
 
         private void MaxBitBox_TextChanged(object sender, EventArgs e) {
-            if (MaxBitBox.Text.Length > 0) prj.BitRate[1] = Convert.ToInt16(MaxBitBox.Text);
-            else prj.BitRate[1] = 0;
+            try { prj.BitRate[1] = Convert.ToInt16(MaxBitBox.Text); }
+            catch { prj.BitRate[1] = 0; }
         }
 
         /// <summary>

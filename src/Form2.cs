@@ -23,7 +23,7 @@ namespace WindowsFormsApplication1
             ProcessStartInfo cmd = new ProcessStartInfo();
             cmd.FileName = System.Environment.GetEnvironmentVariable("ComSpec");	//Path to cmd.exe : C:\Windows\System32\cmd.exe
             // /c makes the shell exit once the script ends, which lets the read loop finish.
-            cmd.Arguments = "/c " + BatFile;
+            cmd.Arguments = "/c \"" + BatFile + "\"";
             cmd.RedirectStandardInput = false;
             cmd.RedirectStandardOutput = true;
             cmd.UseShellExecute = false;
@@ -42,6 +42,7 @@ namespace WindowsFormsApplication1
             while (p.HasExited == false || s != null);
 
             p.WaitForExit();
+            p.Close();
 
             return Cnsl.Text;
         }

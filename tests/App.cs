@@ -33,16 +33,14 @@ namespace WindowsFormsApplication1.Tests
                 SaveData sd = new SaveData();
                 sd.DGIndexDir = sd.CriSpursCoderDir = sd.MP4BoxDir = sd.NeroDir = sd.AacEditDir = sd.Eac3ToDir = Stubs;
                 sd.AviSynthDir = Work;
-                // Mono splits the unquoted batch path that Form1 hands the shell and drops a lone
-                // backslash; after a trailing slash it drops only the backslash.
-                sd.WorkDir = Work + "/";
+                sd.WorkDir = Work;
                 Directory.CreateDirectory(Path.GetDirectoryName(ConfigFile));
                 using (FileStream fs = new FileStream(ConfigFile, FileMode.Create)) {
                     new XmlSerializer(typeof(SaveData), new[] { typeof(string[]) }).Serialize(fs, sd);
                 }
             }
             Form = new Form1();
-            if (keepConfig) Work = Sd.WorkDir.TrimEnd('/');
+            if (keepConfig) Work = Sd.WorkDir;
             Form.Show();
             Application.DoEvents();
         }
@@ -150,7 +148,8 @@ namespace WindowsFormsApplication1.Tests
         static string dir;
 
         public static string NewDir() {
-            string d = Path.Combine(Path.GetTempPath(), "abe-" + Guid.NewGuid().ToString("N"));
+            // A space in every folder, as a user's folders may have.
+            string d = Path.Combine(Path.GetTempPath(), "abe " + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(d);
             return d;
         }

@@ -53,9 +53,9 @@ namespace WindowsFormsApplication1.Tests
             using (App app = new App()) {
                 Ui.Answer(() => app.Click("button3"), Ui.Pick(Media.Video));
                 Assert.Equal(Path.GetDirectoryName(Media.Video) + "\\clip.d2v", app.Get<TextBox>("DGProjectBox").Text);
-                Assert.Equal(app.Work + "/\\clip.mp4", app.Get<TextBox>("MP4Box").Text);
+                Assert.Equal(app.Work + "\\clip.mp4", app.Get<TextBox>("MP4Box").Text);
                 Assert.Equal("clip", app.Get<TextBox>("PrjBox").Text);
-                Assert.Equal(app.Work + "/\\clip.bat", app.Prj.BatFile);
+                Assert.Equal(app.Work + "\\clip.bat", app.Prj.BatFile);
             }
         }
 
@@ -107,6 +107,13 @@ namespace WindowsFormsApplication1.Tests
                 app.Check("VBRChk", false);
                 Assert.Equal("", app.Get<TextBox>("MaxBitBox").Text);
                 Assert.False(app.Prj.VBR);
+                app.Type("AvgBitBox", "40000");
+                Assert.Equal(0, app.Prj.BitRate[0]);
+                app.Type("AvgBitBox", "");
+                app.Check("VBRChk", true);
+                Assert.Equal("1000", app.Get<TextBox>("MaxBitBox").Text);
+                app.Type("MaxBitBox", "40000");
+                Assert.Equal(0, app.Prj.BitRate[1]);
             }
         }
 
@@ -117,6 +124,8 @@ namespace WindowsFormsApplication1.Tests
                 Ui.Answer(() => app.Click("AC3Button"), Ui.Pick(Media.Ac3));
                 Assert.Equal(Path.GetDirectoryName(Media.Ac3) + "\\clip.m4a", app.Get<TextBox>("AACBox").Text);
                 Assert.Equal(Media.Ac3, app.Prj.AC3File);
+                app.Type("QualityBox", "");
+                Assert.Equal(0, app.Prj.AQuality);
             }
         }
 
@@ -127,7 +136,7 @@ namespace WindowsFormsApplication1.Tests
                 Assert.True(app.Get<TextBox>("DelayBox").Enabled);
                 app.Type("DelayBox", "-150");
                 app.Queue(Media.Video, "late");
-                Assert.Contains("aacedit\" \"\" -o \"" + app.Work + "/\\lateDelay0.aac\" -d -150", app.File("MP4-late.bat"));
+                Assert.Contains("aacedit\" \"\" -o \"" + app.Work + "\\lateDelay0.aac\" -d -150", app.File("MP4-late.bat"));
             }
         }
 
@@ -140,7 +149,7 @@ namespace WindowsFormsApplication1.Tests
                 Assert.Equal(Path.Combine(dir, "out.mp4"), app.Prj.MP4File);
                 app.Type("PrjBox", "ep1");
                 Assert.Equal(dir + "\\ep1.mp4", app.Get<TextBox>("MP4Box").Text);
-                Assert.Equal(app.Work + "/\\ep1.bat", app.Prj.BatFile);
+                Assert.Equal(app.Work + "\\ep1.bat", app.Prj.BatFile);
             }
         }
 
@@ -180,17 +189,28 @@ namespace WindowsFormsApplication1.Tests
             using (App app = new App()) {
                 app.Type("VideoFileBox", Media.Video);
                 app.Type("PrjBox", "saved");
+                app.Type("MP4Box", app.Work + "/final.mp4");
                 app.Type("AvgBitBox", "2000");
+                app.Check("VBRChk", true);
+                app.Type("MaxBitBox", "5000");
                 app.Click("lpBtn");
                 app.Get<ComboBox>("FrameBox").SelectedIndex = 1;
+                app.Check("Interlace", true);
+                app.Prj.AviSynthTxt = "edited";
                 Ui.Answer(() => app.Menu("プロジェクトを保存"), Ui.Pick(abe));
+                // No file system takes a 300-letter name, so this save fails.
+                Assert.Equal("Error", Ui.Answer(() => app.Menu("プロジェクトを保存"), Ui.Pick(app.Work + "/" + new string('x', 300) + ".abe")).Last());
             }
             using (App app = new App()) {
-                Ui.Answer(() => app.Menu("プロジェクトを開く"), Ui.Pick(abe));
+                Assert.Equal("Error", Ui.Answer(() => app.Menu("プロジェクトを開く"), Ui.Pick(Media.Ac3)).Last());
+                Assert.Equal(new[] { "プロジェクトファイルを指定してください。" }, Ui.Answer(() => app.Menu("プロジェクトを開く"), Ui.Pick(abe)));
                 Assert.Equal(Media.Video, app.Get<TextBox>("VideoFileBox").Text);
                 Assert.Equal(Path.GetDirectoryName(Media.Video) + "\\clip.d2v", app.Prj.DGprj);
                 Assert.Equal("saved", app.Get<TextBox>("PrjBox").Text);
+                Assert.EndsWith("/final.mp4", app.Prj.MP4File);
+                Assert.Equal("edited", app.Prj.AviSynthTxt);
                 Assert.Equal("2000", app.Get<TextBox>("AvgBitBox").Text);
+                Assert.Equal("5000", app.Get<TextBox>("MaxBitBox").Text);
                 Assert.Equal("16", app.Get<TextBox>("CropLeftBox").Text);
                 Assert.Equal(1, app.Get<ComboBox>("FrameBox").SelectedIndex);
                 Assert.Equal("1264 x 1080", app.Get<Label>("SizeLabel").Text);
