@@ -493,7 +493,7 @@ namespace WindowsFormsApplication1
             this.AC3Button.TabIndex = 23;
             this.AC3Button.Text = "参照";
             this.AC3Button.UseVisualStyleBackColor = true;
-            this.AC3Button.Click += new System.EventHandler(this.button4_Click);
+            this.AC3Button.Click += new System.EventHandler(this.AC3Button_Click);
             // 
             // label18
             // 
@@ -531,7 +531,7 @@ namespace WindowsFormsApplication1
             this.AACBox.Name = "AACBox";
             this.AACBox.Size = new System.Drawing.Size(193, 19);
             this.AACBox.TabIndex = 25;
-            this.AACBox.TextChanged += new System.EventHandler(this.textBox3_TextChanged);
+            this.AACBox.TextChanged += new System.EventHandler(this.AACBox_TextChanged);
             // 
             // button5
             // 
@@ -660,7 +660,7 @@ namespace WindowsFormsApplication1
             this.button6.TabIndex = 5;
             this.button6.Text = "参照";
             this.button6.UseVisualStyleBackColor = true;
-            this.button6.Click += new System.EventHandler(this.button6_Click_1);
+            this.button6.Click += new System.EventHandler(this.button6_Click);
             // 
             // groupBox2
             // 
@@ -824,7 +824,7 @@ namespace WindowsFormsApplication1
             this.PrjBox.Name = "PrjBox";
             this.PrjBox.Size = new System.Drawing.Size(193, 19);
             this.PrjBox.TabIndex = 6;
-            this.PrjBox.TextChanged += new System.EventHandler(this.textBox1_TextChanged);
+            this.PrjBox.TextChanged += new System.EventHandler(this.PrjBox_TextChanged);
             // 
             // label3
             // 
@@ -856,7 +856,7 @@ namespace WindowsFormsApplication1
             this.button9.TabIndex = 30;
             this.button9.Text = "削除";
             this.button9.UseVisualStyleBackColor = true;
-            this.button9.Click += new System.EventHandler(this.button9_Click_1);
+            this.button9.Click += new System.EventHandler(this.button9_Click);
             // 
             // button4
             // 
@@ -866,7 +866,7 @@ namespace WindowsFormsApplication1
             this.button4.TabIndex = 29;
             this.button4.Text = "全クリア";
             this.button4.UseVisualStyleBackColor = true;
-            this.button4.Click += new System.EventHandler(this.button4_Click_1);
+            this.button4.Click += new System.EventHandler(this.button4_Click);
             // 
             // ConvertBtn
             // 
@@ -876,7 +876,7 @@ namespace WindowsFormsApplication1
             this.ConvertBtn.TabIndex = 28;
             this.ConvertBtn.Text = "変換開始";
             this.ConvertBtn.UseVisualStyleBackColor = true;
-            this.ConvertBtn.Click += new System.EventHandler(this.button9_Click);
+            this.ConvertBtn.Click += new System.EventHandler(this.ConvertBtn_Click);
             // 
             // Queue
             // 

@@ -283,7 +283,7 @@ namespace WindowsFormsApplication1
         /// Picking an AC3 file also proposes an AAC target beside it with the same base name, e.g.
         /// X\a.ac3 gives X\a.m4a; the AAC box's handler keeps prj.AACFile in step.
         /// </summary>
-        private void button4_Click(object sender, EventArgs e) {
+        private void AC3Button_Click(object sender, EventArgs e) {
             OpenFileDialog ofd = new OpenFileDialog();
             ofd.InitialDirectory = sd.LastVideoDir;
             ofd.Filter = "AC3ファイル(*.ac3)|*.ac3|全てのファイル(*.*)|*.*";
@@ -297,7 +297,7 @@ namespace WindowsFormsApplication1
                 AACBox.Text = prj.AACFile;
             }
         }
-        private void textBox3_TextChanged(object sender, EventArgs e) {
+        private void AACBox_TextChanged(object sender, EventArgs e) {
             prj.AACFile = AACBox.Text;
         }
         private void AC3Box_TextChanged(object sender, EventArgs e) {
@@ -480,7 +480,7 @@ namespace WindowsFormsApplication1
         /// Lets the user pick the output MP4; MP4Box_TextChanged also mirrors the new path into
         /// prj.
         /// </summary>
-        private void button6_Click_1(object sender, EventArgs e) {
+        private void button6_Click(object sender, EventArgs e) {
             SaveFileDialog sfd = new SaveFileDialog();
             sfd.FileName = prj.MP4File;
             sfd.InitialDirectory = Path.GetDirectoryName(prj.MP4File);
@@ -516,7 +516,7 @@ namespace WindowsFormsApplication1
         /// Renaming the project renames its batch in the work folder and the MP4 file while keeping
         /// the MP4's folder: name ep1 with MP4 C:\work\show.mp4 gives C:\work\ep1.mp4.
         /// </summary>
-        private void textBox1_TextChanged(object sender, EventArgs e) {
+        private void PrjBox_TextChanged(object sender, EventArgs e) {
             prj.Name = PrjBox.Text;
             prj.BatFile = sd.WorkDir + "\\" + prj.Name + ".bat";
             prj.MP4File = Path.GetDirectoryName(MP4Box.Text) + "\\" + prj.Name + ".mp4";
@@ -527,7 +527,7 @@ namespace WindowsFormsApplication1
         /// The start button stays disabled until CBtnEnable runs at the end of ThreadMethod, so
         /// only one worker thread processes the queue at a time.
         /// </summary>
-        private void button9_Click(object sender, EventArgs e) {
+        private void ConvertBtn_Click(object sender, EventArgs e) {
             this.ConvertBtn.Enabled = false;
             proc = new Thread(new ThreadStart(this.ThreadMethod));
             proc.Start();
@@ -636,7 +636,7 @@ namespace WindowsFormsApplication1
         /// Removes row 0 as many times as there are rows, then resets numbering and run position so
         /// the next queued job is number 1 and runs first.
         /// </summary>
-        private void button4_Click_1(object sender, EventArgs e) {
+        private void button4_Click(object sender, EventArgs e) {
             for(int i = Queue.Items.Count;i>0;i--)Queue.Items.RemoveAt(0);
             qNum = 0; qStart = 0;
             Qlist.Clear();
@@ -744,7 +744,7 @@ namespace WindowsFormsApplication1
         /// Deleting a row before qStart moves qStart back by one, so the next waiting job still runs;
         /// the lock keeps the worker thread from reading or moving qStart in between.
         /// </summary>
-        private void button9_Click_1(object sender, EventArgs e) {
+        private void button9_Click(object sender, EventArgs e) {
             if (Queue.SelectedItems.Count > 0 && qNum > 0) {
                 int i = Queue.SelectedItems[0].Index;
                 string s = ((string[])Qlist[i])[0];
