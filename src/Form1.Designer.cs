@@ -21,8 +21,8 @@ namespace WindowsFormsApplication1
             this.終了ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.オプションToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.環境設定ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.ビデオ詳細設定ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.オーディオ詳細設定ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.SpursEngine初期設定ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.AviSynth初期設定ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ヘルプToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.button3 = new System.Windows.Forms.Button();
             this.VideoFileBox = new System.Windows.Forms.TextBox();
@@ -157,8 +157,8 @@ namespace WindowsFormsApplication1
             // 
             this.オプションToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.環境設定ToolStripMenuItem,
-            this.ビデオ詳細設定ToolStripMenuItem,
-            this.オーディオ詳細設定ToolStripMenuItem});
+            this.SpursEngine初期設定ToolStripMenuItem,
+            this.AviSynth初期設定ToolStripMenuItem});
             this.オプションToolStripMenuItem.Name = "オプションToolStripMenuItem";
             this.オプションToolStripMenuItem.Size = new System.Drawing.Size(80, 22);
             this.オプションToolStripMenuItem.Text = "オプション";
@@ -171,19 +171,19 @@ namespace WindowsFormsApplication1
             this.環境設定ToolStripMenuItem.Text = "環境設定";
             this.環境設定ToolStripMenuItem.Click += new System.EventHandler(this.環境設定ToolStripMenuItem_Click);
             // 
-            // ビデオ詳細設定ToolStripMenuItem
+            // SpursEngine初期設定ToolStripMenuItem
             // 
-            this.ビデオ詳細設定ToolStripMenuItem.Name = "ビデオ詳細設定ToolStripMenuItem";
-            this.ビデオ詳細設定ToolStripMenuItem.Size = new System.Drawing.Size(195, 22);
-            this.ビデオ詳細設定ToolStripMenuItem.Text = "SpursEngine初期設定";
-            this.ビデオ詳細設定ToolStripMenuItem.Click += new System.EventHandler(this.ビデオ詳細設定ToolStripMenuItem_Click);
+            this.SpursEngine初期設定ToolStripMenuItem.Name = "SpursEngine初期設定ToolStripMenuItem";
+            this.SpursEngine初期設定ToolStripMenuItem.Size = new System.Drawing.Size(195, 22);
+            this.SpursEngine初期設定ToolStripMenuItem.Text = "SpursEngine初期設定";
+            this.SpursEngine初期設定ToolStripMenuItem.Click += new System.EventHandler(this.SpursEngine初期設定ToolStripMenuItem_Click);
             // 
-            // オーディオ詳細設定ToolStripMenuItem
+            // AviSynth初期設定ToolStripMenuItem
             // 
-            this.オーディオ詳細設定ToolStripMenuItem.Name = "オーディオ詳細設定ToolStripMenuItem";
-            this.オーディオ詳細設定ToolStripMenuItem.Size = new System.Drawing.Size(195, 22);
-            this.オーディオ詳細設定ToolStripMenuItem.Text = "AviSynth初期設定";
-            this.オーディオ詳細設定ToolStripMenuItem.Click += new System.EventHandler(this.オーディオ詳細設定ToolStripMenuItem_Click);
+            this.AviSynth初期設定ToolStripMenuItem.Name = "AviSynth初期設定ToolStripMenuItem";
+            this.AviSynth初期設定ToolStripMenuItem.Size = new System.Drawing.Size(195, 22);
+            this.AviSynth初期設定ToolStripMenuItem.Text = "AviSynth初期設定";
+            this.AviSynth初期設定ToolStripMenuItem.Click += new System.EventHandler(this.AviSynth初期設定ToolStripMenuItem_Click);
             // 
             // ヘルプToolStripMenuItem
             // 
@@ -1000,8 +1000,8 @@ namespace WindowsFormsApplication1
         private System.Windows.Forms.TextBox MP4Box;
         private System.Windows.Forms.Label label24;
         private System.Windows.Forms.ToolStripMenuItem 環境設定ToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem ビデオ詳細設定ToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem オーディオ詳細設定ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem SpursEngine初期設定ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem AviSynth初期設定ToolStripMenuItem;
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.GroupBox groupBox2;
         private System.Windows.Forms.Label label1;

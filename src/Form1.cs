@@ -843,7 +843,7 @@ namespace WindowsFormsApplication1
             }
         }
 
-        private void ビデオ詳細設定ToolStripMenuItem_Click(object sender, EventArgs e) {
+        private void SpursEngine初期設定ToolStripMenuItem_Click(object sender, EventArgs e) {
             // This dialog is given sd and edits the application-wide encoder defaults; they
             // replace sd only on OK.
             VideoConfig v = new VideoConfig(sd, "SpursEngine デコード初期設定");
@@ -889,7 +889,7 @@ namespace WindowsFormsApplication1
         /// sd.IMode and the first preset selected, which goes through
         /// InterlaceMode_SelectedIndexChanged and may ask about discarding an edited script.
         /// </summary>
-        private void オーディオ詳細設定ToolStripMenuItem_Click(object sender, EventArgs e) {
+        private void AviSynth初期設定ToolStripMenuItem_Click(object sender, EventArgs e) {
             AviSynthConfigure a = new AviSynthConfigure(sd);
             a.ShowDialog(this);
             sd = a.sd;

@@ -232,7 +232,7 @@ namespace WindowsFormsApplication1.Tests
         public void EncoderSettingsReachNextBatch() {
             using (App app = new App()) {
                 Ui.Answer(() => app.Click("button2"), f => { Ui.Get<ComboBox[]>(f, "Lists")[3].SelectedIndex = 0; Ui.Press("OK")(f); });
-                Ui.Answer(() => app.Menu("ビデオ詳細設定"), f => { Ui.Get<NumericUpDown[]>(f, "Nums")[1].Value = 30; Ui.Press("OK")(f); });
+                Ui.Answer(() => app.Menu("SpursEngine初期設定"), f => { Ui.Get<NumericUpDown[]>(f, "Nums")[1].Value = 30; Ui.Press("OK")(f); });
                 app.Queue(Media.Video, "job");
                 Assert.Contains("-h264_profile=Baseline ", app.File("SPR-job.bat"));
                 Assert.DoesNotContain("-ipic_rate", app.File("SPR-job.bat"));
@@ -247,7 +247,7 @@ namespace WindowsFormsApplication1.Tests
         [Fact]
         public void AddedPresetReachesScript() {
             using (App app = new App()) {
-                Ui.Answer(() => app.Menu("オーディオ詳細設定"), f => {
+                Ui.Answer(() => app.Menu("AviSynth初期設定"), f => {
                     Ui.Get<TextBox>(f, "NameBox").Text = "Bob";
                     Ui.Get<TextBox>(f, "ArgBox").Text = "mode=2, type=1";
                     Ui.Press("追加")(f);

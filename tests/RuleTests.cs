@@ -94,7 +94,7 @@ namespace WindowsFormsApplication1.Tests
             using (App app = new App()) {
                 Ui.Answer(() => app.Menu("環境設定"), f => { Ui.Get<TextBox>(f, "NeroBox").Text = "/x"; Ui.Press("キャンセル")(f); });
                 Assert.Equal(App.Stubs, app.Sd.NeroDir);
-                Ui.Answer(() => app.Menu("オーディオ詳細設定"), f => { Ui.Get<TextBox>(f, "NameBox").Text = "x"; Ui.Press("追加")(f); Ui.Press("キャンセル")(f); });
+                Ui.Answer(() => app.Menu("AviSynth初期設定"), f => { Ui.Get<TextBox>(f, "NameBox").Text = "x"; Ui.Press("追加")(f); Ui.Press("キャンセル")(f); });
                 Assert.Equal(4, app.Get<ComboBox>("InterlaceMode").Items.Count);
                 Ui.Answer(() => app.Click("button8"), Ui.Press("キャンセル"));
                 Assert.Equal("", app.Prj.AviSynthTxt);
@@ -104,7 +104,7 @@ namespace WindowsFormsApplication1.Tests
         [Fact]
         public void LastPresetStays() {
             using (App app = new App()) {
-                Ui.Answer(() => app.Menu("オーディオ詳細設定"), f => {
+                Ui.Answer(() => app.Menu("AviSynth初期設定"), f => {
                     for (int i = 0; i < 4; i++) { Ui.Get<ListBox>(f, "ModeList").SelectedIndex = 0; Ui.Press("削除")(f); }
                     Ui.Press("OK")(f);
                 });
