@@ -1,5 +1,5 @@
 /*
- * One test per job of the plan, each started the way a user starts it in the main window.
+ * One test per job of the program, each started the way a user starts it in the main window.
  */
 using System;
 using System.IO;
